@@ -769,13 +769,14 @@ class CheckSumStore
         // gives "Localization\English\Textures\Menu" here and
         // "Localization\English\Textures\Menu\thanks" below. If that folder name is missing,
         // IndexOf returns -1 and the start becomes 21, which cuts a wrong piece of the path or
-        // throws when the directory is shorter than that. The match is case-sensitive and needs
-        // backslashes, so a path built with forward slashes never matches.
+        // throws when the directory is shorter than that. The match is case-sensitive, and forward
+        // slashes are turned into backslashes first, so either separator matches.
+        directory = directory.Replace('/', '\\');
         string moddedBase = directory.Substring(directory.IndexOf("PvZ_Fusion_Translator\\") + "PvZ_Fusion_Translator\\".Length);
-        // Path.Combine uses the platform separator, and the table keys use backslashes, so lookups
-        // only match where the separator is a backslash. The extension was dropped above, so a
+        // Path.Combine uses the platform separator, so the key is turned back to backslashes, as
+        // the table keys have them. The extension was dropped above, so a
         // .png and a .json with the same name and folder map to the same key.
-        string assetKey = Path.Combine(moddedBase, name);
+        string assetKey = Path.Combine(moddedBase, name).Replace('/', '\\');
 
         // A file with no entry in the table counts as modified as well as one whose hash differs,
         // so every file a user adds reads as changed. The ContainsKey test has to come first,
@@ -825,10 +826,9 @@ class CheckSumStore
                 // last one too, which a collection initializer accepts.
                 writer.WriteLine($"{{ \"{key}\" , \"{kvp.Value}\" }},");
             }
-            // The message names MD5Convert.json, but the file written is MD5Convert.txt from
-            // outputPath. This runs inside the using block, before the writer is flushed and
+            // This runs inside the using block, before the writer is flushed and
             // closed.
-            Log.LogDebug("MD5.json converted to MD5Convert.json at " + outputPath);
+            Log.LogDebug("MD5.json converted to MD5Convert.txt at " + outputPath);
         }    
     }
 
