@@ -1,3 +1,5 @@
+using System.Reflection;
+using MelonLoader;
 using PvZ_Fusion_Translator.AssetStore;
 using Xunit;
 
@@ -65,5 +67,23 @@ public class CheckSumStoreTests
         // Only a key found in the table leads to reading the file.
         File.Delete(thanks);
         Assert.Throws<FileNotFoundException>(() => CheckSumStore.IsModified(thanks));
+    }
+
+    [Fact]
+    public void TheModNamedByMelonInfoDumpsAndConvertsTheTableFromStartToQuit()
+    {
+        var info = typeof(CheckSumStore).Assembly.GetCustomAttribute<MelonInfoAttribute>()!;
+        var mod = (MelonMod)Activator.CreateInstance(info.SystemType)!;
+        if (Directory.Exists(Dumps))
+            Directory.Delete(Dumps, true);
+
+        mod.OnInitializeMelon();
+        mod.OnDeinitializeMelon();
+
+        string json = File.ReadAllText(Path.Combine(Dumps, "MD5.json"));
+        Assert.Equal(688, System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, string>>(json)!.Count);
+        string[] lines = File.ReadAllLines(Path.Combine(Dumps, "MD5Convert.txt"));
+        Assert.Equal(688, lines.Length);
+        Assert.Equal("""{ "[Custom Textures]\\Almanac_GroundDay" , "ruvrVDVaICj+5PzN5FIcLTma+GtTb2AuKkHA42jTVBw=" },""", lines[0]);
     }
 }
