@@ -782,7 +782,7 @@ class CheckSumStore
         // so every file a user adds reads as changed. The ContainsKey test has to come first,
         // because the indexer throws KeyNotFoundException on a missing key. The whole file is read
         // and hashed on every call.
-        if (!checkSums.ContainsKey(assetKey) || ((checkSums[assetKey] != GetCheckSum(filepath))))
+        if (!checkSums.ContainsKey(assetKey) || checkSums[assetKey] != GetCheckSum(filepath))
             return true;
         else return false;
     }
